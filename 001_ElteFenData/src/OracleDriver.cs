@@ -1,0 +1,70 @@
+using System;
+using System.Data;
+
+namespace ElteFen.Data {
+    public partial class OracleDriver : IDriver{
+        private Type _ConnectioType = null;
+        private Type _DataAdapterType = null;
+        private Type _CommandType = null;
+        private Type _DataParameter = null;
+        
+        public OracleDriver() {
+             // Oracle client types are resolved by their full assembly names at run time; if the
+             // assembly cannot be found, Type.GetType returns null and creating an instance fails
+             // later.
+             _DataParameter = Type.GetType("System.Data.OracleClient.OracleParameter, System.Data.OracleClient, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
+             _ConnectioType = Type.GetType("System.Data.OracleClient.OracleConnection, System.Data.OracleClient, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
+             _CommandType = Type.GetType("System.Data.OracleClient.OracleCommand, System.Data.OracleClient, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
+             _DataAdapterType = Type.GetType("System.Data.OracleClient.OracleDataAdapter, System.Data.OracleClient, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
+        }	
+
+       
+
+        public IDbConnection Connection {
+            get {
+                return   (IDbConnection)Activator.CreateInstance(_ConnectioType);
+
+            }
+        }
+
+        public IDbDataAdapter DataAdapter {
+            get {
+              return  (IDbDataAdapter) System.Activator.CreateInstance(_DataAdapterType);   
+            }
+        }
+
+        public IDbCommand Command {
+            get {
+                IDbCommand cmd = (IDbCommand)System.Activator.CreateInstance(_CommandType);
+                return cmd ;
+            }
+        }
+
+        IDataParameter IDriver.GetParameter(string name, object value) {
+            // GetParameter() is not declared in this file of the partial class.
+            IDataParameter dp = GetParameter();
+            dp.ParameterName = name;
+            dp.Value = value;
+            return dp;
+        }
+
+        IDataParameter IDriver.GetParameter(string name, object value, ParameterDirection direction) {
+            IDataParameter dp = GetParameter();
+            dp.ParameterName = name;
+            dp.Value = value;
+            dp.Direction = direction;
+            return dp;
+        }
+
+        public string NamedPrefix {
+            get {
+                // Oracle binds named parameters with a colon, such as ":Name".
+                return ":";
+            }
+        }
+
+        public string FormatNameForParameter(string parametername) {
+            return NamedPrefix+parametername;
+        }
+    }
+}

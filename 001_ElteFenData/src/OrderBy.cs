@@ -1,0 +1,50 @@
+using System.Text;
+
+namespace ElteFen.Data
+{
+    public class OrderBy
+    {
+        private System.Collections.ArrayList _Group = new System.Collections.ArrayList();
+
+        public OrderBy()
+        {
+        }
+
+        /// <summary>
+        /// Unlike GroupBy.Add, a null fields array is not skipped here, so the foreach throws on
+        /// null.
+        /// </summary>
+        public void ASC(params string[] fields)
+        {
+            foreach (string i in fields)
+                if (_Group.Count == 0) _Group.Add(i + " ASC");
+                else _Group.Add("," + i + " ASC");
+        }
+
+        /// <summary>
+        /// ASC and DESC share one list, so clauses keep the order of the calls, e.g. ASC("a") then
+        /// DESC("b") gives "a ASC,b DESC".
+        /// </summary>
+        public void DESC(params string[] fields)
+        {
+            foreach (string i in fields)
+                if (_Group.Count == 0) _Group.Add(i + " DESC");
+                else _Group.Add("," + i + " DESC");
+        }
+
+        public override string ToString()
+        {
+            // With no fields the clause is empty, so it can be appended unconditionally.
+            if (_Group.Count == 0) return "";
+
+            StringBuilder s = new StringBuilder();
+            s.Append(" Order By ");
+
+            foreach (string i in _Group)
+            {
+                s.Append(i);
+            }
+            return s.ToString();
+        }
+    }
+}
