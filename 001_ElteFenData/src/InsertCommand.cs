@@ -1,5 +1,6 @@
 using System.Text;
 using System.Data;
+using ElteFen.Data.Expressions;
 
 namespace ElteFen.Data
 {

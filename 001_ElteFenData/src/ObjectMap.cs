@@ -250,7 +250,7 @@ namespace ElteFen.Data {
                 // same column layout.
                 item.ColumnIndex = reader.GetOrdinal(item.Name );
             }
-            DynamicObject = Binder.BindDynamicEntity(ObjectType, CodeDomColumns);
+            DynamicObject = ElteFen.Data.Dynamics.Binder.BindDynamicEntity(ObjectType, CodeDomColumns);
             if (IDProperty != null && reader[IDProperty.ColnumName] != DBNull.Value)
                 IDProperty.RunTimeProperty.SetValue(instance, reader[IDProperty.ColnumName], null);
             foreach (Property item in Properties)

@@ -40,8 +40,11 @@ namespace ElteFen.Data {
             }
         }
 
+        public IDataParameter GetParameter() {
+            return (IDataParameter)Activator.CreateInstance(_DataParameter);
+        }
+
         IDataParameter IDriver.GetParameter(string name, object value) {
-            // GetParameter() is not declared in this file of the partial class.
             IDataParameter dp = GetParameter();
             dp.ParameterName = name;
             dp.Value = value;

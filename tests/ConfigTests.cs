@@ -1,0 +1,69 @@
+using System.Xml;
+using ElteFen.Data;
+using Xunit;
+
+namespace ElteFen.Tests
+{
+    public class ConfigTests
+    {
+        static DataConfig Create(string xml)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            return (DataConfig)new DataConfigSectionHandler().Create(null, null, doc.DocumentElement);
+        }
+
+        [Fact]
+        public void J2_SectionHandlerReadsEveryElement()
+        {
+            DataConfig c = Create(@"<dataconfig><DriverType value='ElteFen.Data.OledbAccess,ElteFen.Data'/>
+                <connectionstring value='cs'/>
+                <mappingassemblys><assembly value='A'/><other value='x'/><assembly value='B'/></mappingassemblys>
+                <cachecommands default='7'><item name='Person,Insert' size='3'/></cachecommands>
+                <caechentitys size='9' timeout='20'/><unknown/></dataconfig>");
+            Assert.Equal(typeof(OledbAccess), c.DriverType);
+            Assert.Equal("cs", c.ConnectionString);
+            Assert.Equal(new object[] { "A", "B" }, c.AssemblyNames);
+            Assert.True(c.IsCacheCommand);
+            Assert.Equal(7, c.CommandBuffer);
+            Assert.Equal(3, c.CommandsCache["Personinsert"]);
+            Assert.True(c.IsCacheEntity);
+            Assert.Equal(9, c.EntityBuffer);
+            Assert.Equal(20, c.EntityLockTimeOut);
+        }
+
+        [Fact]
+        public void MissingElementsKeepTheDefaults()
+        {
+            DataConfig c = Create("<dataconfig/>");
+            Assert.Null(c.DriverType);
+            Assert.False(c.IsCacheCommand);
+            Assert.False(c.IsCacheEntity);
+            Assert.Equal(50000, c.EntityBuffer);
+            Assert.Equal(1000, c.EntityLockTimeOut);
+        }
+
+        [Fact]
+        public void UnknownDriverTypeThrows()
+        {
+            Assert.Throws<System.TypeLoadException>(() => Create("<dataconfig><drivertype value='No.Such,ElteFen.Data'/></dataconfig>"));
+        }
+
+        [Fact]
+        public void ConfigContainerOpensSessionsFromAppConfig()
+        {
+            MappingContainer c = MappingContainer.ConfigContainer;
+            Assert.Same(c, MappingContainer.ConfigContainer);
+            Assert.True(c.Mappings.Contains(typeof(Person)));
+            Assert.True(c.Mappings.Contains(typeof(Pet)));
+            using (IDataSession s = c.OpenSession())
+            using (IDataSession t = c.OpenSession())
+            {
+                Assert.IsType<SqlDriver>(s.Driver);
+                Assert.Same(s.Driver, t.Driver);
+                Assert.Equal("Data Source=elte-config.db", s.ConnectionString);
+                Assert.Same(c, s.Container);
+            }
+        }
+    }
+}
