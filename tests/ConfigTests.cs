@@ -59,10 +59,14 @@ namespace ElteFen.Tests
             using (IDataSession s = c.OpenSession())
             using (IDataSession t = c.OpenSession())
             {
-                Assert.IsType<SqlDriver>(s.Driver);
+                Assert.IsType<ElteFen.Stubs.SqliteDriver>(s.Driver);
                 Assert.Same(s.Driver, t.Driver);
                 Assert.Equal("Data Source=elte-config.db", s.ConnectionString);
                 Assert.Same(c, s.Container);
+                s.Open();
+                System.Data.IDbCommand cmd = s.Driver.Command;
+                cmd.CommandText = "select 1";
+                Assert.Equal(1L, s.ExecuteScalar(cmd));
             }
         }
     }

@@ -5,7 +5,7 @@ namespace ElteFen.Tests
     // The test's own entity classes; their mappings are Person.orm.xml and Pet.orm.xml.
     public class Person
     {
-        public int Id { get; set; }
+        public long Id { get; set; }
         public string Name { get; set; }
         public int Age { get; set; }
         public IList Pets { get; set; }
@@ -14,7 +14,7 @@ namespace ElteFen.Tests
     public class Pet
     {
         public int Id { get; set; }
-        public int OwnerId { get; set; }
+        public long OwnerId { get; set; }
         public string Name { get; set; }
         public Person Owner { get; set; }
     }

@@ -24,9 +24,7 @@ namespace ElteFen.Data
 		{
 			IDbCommand cmd=driver.Command;
 			object value;
-			// This condition differs from doCreate, which looks at ValueExpression, so the cached
-			// path can bind a different set of key parameters than the first call put in the SQL
-			// text.
+			// The key is bound unless it is fetched after the insert, as doCreate writes it.
 			if(Map.IDProperty!=null && !Map.IDProperty.GetValueAfterInsert)
 			{
 				value=Map.GetValue(entity,Map.IDProperty);
@@ -52,9 +50,9 @@ namespace ElteFen.Data
 			// pairs with the Nth parameter name.
 			StringBuilder sbuilder=new StringBuilder();//添加一个Append()方法载字符串生成器之后。不用再创建一个新对象，它会继续使用对象缓冲区中的空间。
 			StringBuilder builder=new StringBuilder();
-			// The key column is written only when no ValueExpression supplies it. num then counts
-			// it, so the first ordinary column gets a leading comma.
-			if(Map.IDProperty!=null && Map.IDProperty.ValueExpression==null)//如果是主键
+			// The key column is written unless it is fetched after the insert. num then counts it,
+			// so the first ordinary column gets a leading comma.
+			if(Map.IDProperty!=null && !Map.IDProperty.GetValueAfterInsert)//如果是主键
 			{
 				sbuilder.Append(Map.IDProperty.ColnumName);
 				builder.Append(driver.FormatNameForParameter(Map.IDProperty.ColnumName));

@@ -59,8 +59,7 @@ namespace ElteFen.Data
 				}
 				cmd.Parameters.Add(Session.Driver.GetParameter(Fields[i].Name,Fields[i].Value));
 			}
-			// Table is inserted through its ToString, not its Name.
-			cmd.CommandText="Insert Into "+Table+"("+sbFields.ToString()+") Values("+sbparams.ToString()+")";
+			cmd.CommandText="Insert Into "+Table.Name+"("+sbFields.ToString()+") Values("+sbparams.ToString()+")";
 			return cmd;
 		}
 	}

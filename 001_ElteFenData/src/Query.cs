@@ -82,7 +82,7 @@ namespace ElteFen.Data {
                     else sb.Append("," + Selects[i].Name);
                 }
             }
-            else if (Table is RelationTable) sb.Append(Table.GetTableName());
+            else if (Table is RelationTable) sb.Append(Table.GetTableName() + ".*");
             else sb.Append("*");
 
 

@@ -30,7 +30,7 @@ namespace ElteFen.Data.Dynamics
             param.GenerateInMemory = true;
             param.ReferencedAssemblies.Add("System.dll");
             param.ReferencedAssemblies.Add("System.Data.dll");
-            param.ReferencedAssemblies.Add("System.XML.dll");
+            param.ReferencedAssemblies.Add("System.Xml.dll");
             // Both this library and the entity's assembly must be referenced by location, because
             // the generated code names IDynamicEntity and the entity type by full name.
             param.ReferencedAssemblies.Add(typeof(Binder).Assembly.Location);
