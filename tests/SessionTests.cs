@@ -11,22 +11,21 @@ using Xunit;
 
 namespace ElteFen.Tests
 {
-    // Each test runs on its own database file through the stand-in driver.
-    public class SessionTests : IDisposable
+    // The tests below run each on a new database file through the stand-in driver.
+    public abstract class StandInTests : IDisposable
     {
         readonly string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".db");
-        readonly MappingContainer container = new MappingContainer();
-        readonly IDataSession session;
+        protected readonly MappingContainer container = new MappingContainer();
+        protected readonly IDataSession session;
 
-        public SessionTests()
+        protected StandInTests(Action<MappingContainer> map, string tables)
         {
             container.Config.DriverType = typeof(SqliteDriver);
             container.Config.ConnectionString = "Data Source=" + file;
-            container.AddXmlFiles(MappingTests.MapFile("Person.orm.xml"), MappingTests.MapFile("Pet.orm.xml"));
+            map(container);
             session = container.OpenSession();
             session.Open();
-            session.ExcuteCmds(Cmd("create table Person(Id integer primary key, Name nvarchar(20), Age int)"),
-                Cmd("create table Pet(Id int primary key, OwnerId integer, Name nvarchar(20))"));
+            session.ExecuteNonQuery(Cmd(tables));
         }
 
         public void Dispose()
@@ -35,11 +34,19 @@ namespace ElteFen.Tests
             File.Delete(file);
         }
 
-        IDbCommand Cmd(string sql)
+        protected IDbCommand Cmd(string sql)
         {
             IDbCommand cmd = session.Driver.Command;
             cmd.CommandText = sql;
             return cmd;
+        }
+    }
+
+    public class SessionTests : StandInTests
+    {
+        public SessionTests() : base(c => c.AddXmlFiles(MappingTests.MapFile("Person.orm.xml"), MappingTests.MapFile("Pet.orm.xml")),
+            "create table Person(Id integer primary key, Name nvarchar(20), Age int); create table Pet(Id int primary key, OwnerId integer, Name nvarchar(20))")
+        {
         }
 
         ObjectMap Map(Type type)
