@@ -17,7 +17,6 @@ namespace Example {
                 IDbCommand cmd = session.Driver.Command;
                 cmd.CommandText = "select count(*) from sqlite_master where name='Customers'";
                 if (Convert.ToInt32(session.ExecuteScalar(cmd)) == 0) {
-                    cmd = session.Driver.Command;
                     cmd.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "northwind.sql"));
                     session.ExecuteNonQuery(cmd);
                     Console.WriteLine("Created the Northwind tables.");

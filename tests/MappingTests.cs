@@ -11,7 +11,7 @@ namespace ElteFen.Tests
         const string Class = "<class name='ElteFen.Tests.Person,ElteFen.Tests' table='Person'/>";
         const string Name = "<property name='Name' column='Name'/>";
 
-        internal static string MapFile(string name)
+        internal static string OutputFile(string name)
         {
             return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, name);
         }
@@ -27,8 +27,8 @@ namespace ElteFen.Tests
         public void J1_MappingsLoadFromFilesAndStreams()
         {
             MappingContainer c = new MappingContainer();
-            c.AddXmlFiles(MapFile("Person.orm.xml"));
-            c.AddInputStream(File.OpenRead(MapFile("Pet.orm.xml")));
+            c.AddXmlFiles(OutputFile("Person.orm.xml"));
+            c.AddInputStream(File.OpenRead(OutputFile("Pet.orm.xml")));
             ObjectMap person = (ObjectMap)c.Mappings[typeof(Person)];
             Assert.Equal("Person", person.TableName);
             Assert.Equal("select last_insert_rowid()", person.IDProperty.ValueExpression);

@@ -11,7 +11,7 @@ namespace ElteFen.Tests
     // The Northwind classes on the stand-in's tables (stubs/northwind.sql).
     public class NorthwindTests : StandInTests
     {
-        public NorthwindTests() : base(c => c.AddAssembly(typeof(Customers).Assembly), File.ReadAllText(MappingTests.MapFile("northwind.sql")))
+        public NorthwindTests() : base(c => c.AddAssembly(typeof(Customers).Assembly), File.ReadAllText(MappingTests.OutputFile("northwind.sql")))
         {
         }
 

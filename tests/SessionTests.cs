@@ -44,7 +44,7 @@ namespace ElteFen.Tests
 
     public class SessionTests : StandInTests
     {
-        public SessionTests() : base(c => c.AddXmlFiles(MappingTests.MapFile("Person.orm.xml"), MappingTests.MapFile("Pet.orm.xml")),
+        public SessionTests() : base(c => c.AddXmlFiles(MappingTests.OutputFile("Person.orm.xml"), MappingTests.OutputFile("Pet.orm.xml")),
             "create table Person(Id integer primary key, Name nvarchar(20), Age int); create table Pet(Id int primary key, OwnerId integer, Name nvarchar(20))")
         {
         }
