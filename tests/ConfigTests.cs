@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Threading;
 using System.Xml;
 using ElteFen.Data;
 using Xunit;
@@ -19,7 +21,7 @@ namespace ElteFen.Tests
             DataConfig c = Create(@"<dataconfig><DriverType value='ElteFen.Data.OledbAccess,ElteFen.Data'/>
                 <connectionstring value='cs'/>
                 <mappingassemblys><assembly value='A'/><other value='x'/><assembly value='B'/></mappingassemblys>
-                <cachecommands default='7'><item name='Person,Insert' size='3'/></cachecommands>
+                <cachecommands default='7'><!-- sizes --><item name='Person,Insert' size='3'/></cachecommands>
                 <caechentitys size='9' timeout='20'/><unknown/></dataconfig>");
             Assert.Equal(typeof(OledbAccess), c.DriverType);
             Assert.Equal("cs", c.ConnectionString);
@@ -52,8 +54,21 @@ namespace ElteFen.Tests
         [Fact]
         public void ConfigContainerOpensSessionsFromAppConfig()
         {
+            // Threads that ask at once on first access all get the one container, already filled.
+            object[] got = new object[4];
+            using (Barrier start = new Barrier(got.Length))
+            {
+                Thread[] threads = Enumerable.Range(0, got.Length).Select(i => new Thread(() =>
+                {
+                    start.SignalAndWait();
+                    MappingContainer m = MappingContainer.ConfigContainer;
+                    got[i] = m.Mappings.Count == 2 ? m : null;
+                })).ToArray();
+                foreach (Thread t in threads) t.Start();
+                foreach (Thread t in threads) t.Join();
+            }
             MappingContainer c = MappingContainer.ConfigContainer;
-            Assert.Same(c, MappingContainer.ConfigContainer);
+            Assert.All(got, m => Assert.Same(c, m));
             Assert.True(c.Mappings.Contains(typeof(Person)));
             Assert.True(c.Mappings.Contains(typeof(Pet)));
             using (IDataSession s = c.OpenSession())

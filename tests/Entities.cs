@@ -14,7 +14,7 @@ namespace ElteFen.Tests
     public class Pet
     {
         public int Id { get; set; }
-        public long OwnerId { get; set; }
+        public long? OwnerId { get; set; }
         public string Name { get; set; }
         public Person Owner { get; set; }
     }

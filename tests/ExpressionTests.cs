@@ -71,6 +71,8 @@ namespace ElteFen.Tests
             Check(Exps.In("Id", new[] { 4 }, true), "Id not  in (@param1)", 4);
             Check(Exps.Between("Age", 1, 9), "(Age BETWEEN  @param1 And @param2 )", 1, 9);
             Check(Exps.Between("Age", 1, 9, true), "(Age not  BETWEEN  @param1 And @param2 )", 1, 9);
+            Check(Exps.In("Id", new int[0]), " 1=0 ");
+            Check(Exps.In("Id", new int[0], true), " 1=1 ");
         }
 
         [Fact]
@@ -138,6 +140,7 @@ namespace ElteFen.Tests
                 new[] { SqlMath.Sum(f), SqlMath.Min(f), SqlMath.Max(f), SqlMath.Count(f), SqlMath.Avg(f) }.Select(x => x.Name));
             Assert.Equal("Cast(F as int)", MSSqlMath.CAST(f, "int").Name);
             Assert.Equal("DATEADD(day,3,F)", MSSqlMath.DATEADD(f, "day", 3).Name);
+            Assert.Equal("DATEDIFF (day,F,'2020-01-02T03:04:05.000' )", MSSqlMath.DATEDIFF(f, "day", new DateTime(2020, 1, 2, 3, 4, 5)).Name);
             Assert.Equal("DATENAME ( month ,F )", MSSqlMath.DATENAME("month", f).Name);
             Assert.Equal("REPLACE (F , 'a''b' ,'c')", MSSqlMath.REPLACE(f, "a'b", "c").Name);
             Assert.Equal("STR ( F,10 ,0)", MSSqlMath.STR(f).Name);

@@ -102,7 +102,13 @@ namespace ElteFen.Tests
             session.Save(new Person { Name = "Bob" });
             session.Commit();
             Assert.Null(session.Transaction);
-            Assert.Equal(new[] { "Bob" }, Names(session.List(typeof(Person), null)));
+            session.BeginTran();
+            session.Save(new Person { Name = "Cid" });
+            session.Close();
+            Assert.Null(session.Transaction);
+            session.Open();
+            session.Save(new Person { Name = "Dan" });
+            Assert.Equal(new[] { "Bob", "Dan" }, Names(session.List(typeof(Person), null)));
         }
 
         [Fact]
@@ -192,6 +198,11 @@ namespace ElteFen.Tests
             session.Save(dan);
             Assert.Equal(4L, dan.Id);
             Assert.Equal("Cid 51,Dan 60", session.ExecuteScalar(Cmd("select group_concat(Name||' '||Age) from Person where Id>2")));
+            // A nullable property is named in C# form in the generated code.
+            session.Save(new Pet { OwnerId = 1, Name = "Rex" });
+            session.Save(new Pet { OwnerId = 2, Name = "Tom" });
+            session.Save(new Pet { Name = "Kit" });
+            Assert.Equal(new long?[] { 2, null }, session.List(typeof(Pet), null).Cast<Pet>().Skip(1).Select(p => p.OwnerId));
         }
 
         [Fact]
@@ -207,8 +218,9 @@ namespace ElteFen.Tests
         public void J7_ParentAndChildRelationsLoad()
         {
             Pets();
+            session.Save(new Pet { Name = "Kit" });
             IList pets = session.List(typeof(Pet), null, new LoadInfo(LoadRelationType.Parent));
-            Assert.Equal(new[] { "Ann", "Ann", null }, pets.Cast<Pet>().Select(p => p.Owner == null ? null : p.Owner.Name));
+            Assert.Equal(new[] { "Ann", "Ann", null, null }, pets.Cast<Pet>().Select(p => p.Owner == null ? null : p.Owner.Name));
             Assert.Null(((Pet)pets[0]).Owner.Pets);
             IList people = session.List(typeof(Person), new TableField("Name") == "Ann", new LoadInfo(LoadRelationType.Child));
             Person ann = (Person)Assert.Single(people);

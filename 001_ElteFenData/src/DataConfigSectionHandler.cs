@@ -41,6 +41,7 @@ namespace ElteFen.Data
 						string[] names=null;
 						foreach(XmlNode child in node.ChildNodes)
 						{
+							if(child.NodeType!=XmlNodeType.Element)continue;
 							// Each name must contain at least two comma-separated parts, or
 							// names[1] throws. For example, "Foo,Insert" becomes the key
 							// "Fooinsert".

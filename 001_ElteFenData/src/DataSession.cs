@@ -96,11 +96,11 @@ namespace ElteFen.Data
 		}
 
 		/// <summary>
-		/// Driver must be set first. Each Open replaces mConnection without closing the previous
-		/// one.
+		/// Driver must be set first. Each Open releases the previous connection and opens a new one.
 		/// </summary>
 		public void Open()
 		{
+			if(mConnection!=null)mConnection.Dispose();
 			mConnection=Driver.Connection;
 			mConnection.ConnectionString=ConnectionString;
 			mConnection.Open();
@@ -113,6 +113,7 @@ namespace ElteFen.Data
 		{
 			mConnection.Close();
 			if(mTransaction!=null)mTransaction.Dispose();
+			mTransaction=null;
 		}
 
 		/// <summary>

@@ -101,18 +101,22 @@ namespace ElteFen.Data {
         }
 
         static MappingContainer mConfigSectionMapping = null;
+        static readonly object mConfigLock = new object();
 
         public static MappingContainer ConfigContainer {
             get {
                 // The instance is created lazily from the "dataconfig" section and loads every
-                // assembly listed there; there is no lock around this.
-                if (mConfigSectionMapping == null) {
-                    mConfigSectionMapping = new MappingContainer();
-                    mConfigSectionMapping.Config = (DataConfig)System.Configuration.ConfigurationSettings.GetConfig("dataconfig");
-                    foreach (object item in mConfigSectionMapping.Config.AssemblyNames)
-                        mConfigSectionMapping.AddAssembly(item.ToString());
+                // assembly listed there; it is published only when filled, under a lock.
+                lock (mConfigLock) {
+                    if (mConfigSectionMapping == null) {
+                        MappingContainer container = new MappingContainer();
+                        container.Config = (DataConfig)System.Configuration.ConfigurationSettings.GetConfig("dataconfig");
+                        foreach (object item in container.Config.AssemblyNames)
+                            container.AddAssembly(item.ToString());
+                        mConfigSectionMapping = container;
+                    }
+                    return mConfigSectionMapping;
                 }
-                return mConfigSectionMapping;
             }
         }
 

@@ -26,9 +26,9 @@ namespace ElteFen.Data {
                 IDictionary dic = session.ListMap(PalType, re , session.Container[PalType][PalField] );
                 foreach (object entity in entitys) {
                     key = selfisetype.GetValue(entity, selfproperty);
-                    // An entity with no matching parent gets null, because a Hashtable indexer
-                    // returns null for a missing key.
-                    RelationProperty.SetValue(entity,dic[key] , null);
+                    // An entity with no key or no matching parent gets null, because a Hashtable
+                    // indexer returns null for a missing key.
+                    RelationProperty.SetValue(entity,key == null ? null : dic[key] , null);
                 }			
             }
         }

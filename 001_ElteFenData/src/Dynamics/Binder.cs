@@ -45,6 +45,14 @@ namespace ElteFen.Data.Dynamics
 		}
 
         /// <summary>
+        /// The type's name as C# source writes it, so nullable, generic and nested types compile.
+        /// </summary>
+        static string TypeName(Type type)
+        {
+            return new CSharpCodeProvider().GetTypeOutput(new System.CodeDom.CodeTypeReference(type));
+        }
+
+        /// <summary>
         /// 动态编译类型
         /// </summary>
         /// <param name="type">目标类型</param>
@@ -60,7 +68,7 @@ namespace ElteFen.Data.Dynamics
             code.Append("\t\t{\n");
             // Requires the entity type to have a public parameterless constructor, or the
             // generated code does not compile.
-            code.Append("\t\t\treturn new " + type.FullName + "();\n");
+            code.Append("\t\t\treturn new " + TypeName(type) + "();\n");
             code.Append("\t\t}\n");
             //生产属性定义
             foreach (System.Reflection.PropertyInfo prop in type.GetProperties())
@@ -75,7 +83,7 @@ namespace ElteFen.Data.Dynamics
             //生产属性访问器
             code.Append("\t\tpublic void SetValue(object obj,System.Reflection.PropertyInfo property,object value)\n");
             code.Append("\t\t{\n");
-            code.Append("\t\t\t" + type.FullName + " item = (" + type.FullName + ")obj;\n");
+            code.Append("\t\t\t" + TypeName(type) + " item = (" + TypeName(type) + ")obj;\n");
             // The switch runs on a hash code, so two properties with equal hash codes would
             // produce duplicate case labels and fail compilation.
             code.Append("\t\t\tswitch(property.GetHashCode())\n");
@@ -87,14 +95,14 @@ namespace ElteFen.Data.Dynamics
                     code.Append("\t\t\tcase " + prop.Name + "_id:\n");
                     // A direct cast, so value must already be the exact property type; a boxed int
                     // given to a long property throws at run time.
-                    code.Append("\t\t\t\titem." + prop.Name + "=(" + prop.PropertyType.FullName + ")value;\n");
+                    code.Append("\t\t\t\titem." + prop.Name + "=(" + TypeName(prop.PropertyType) + ")value;\n");
                     code.Append("\t\t\t\tbreak;\n");
                 }
             code.Append("\t\t\t}\n");
             code.Append("\t\t}\n");
             code.Append("\t\tpublic object GetValue(object obj,System.Reflection.PropertyInfo property)\n");
             code.Append("\t\t{\n");
-            code.Append("\t\t\t" + type.FullName + " item = (" + type.FullName + ")obj;\n");
+            code.Append("\t\t\t" + TypeName(type) + " item = (" + TypeName(type) + ")obj;\n");
             code.Append("\t\t\tswitch(property.GetHashCode())\n");
             code.Append("\t\t\t{\n");
             foreach (System.Reflection.PropertyInfo prop in type.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
@@ -113,7 +121,7 @@ namespace ElteFen.Data.Dynamics
 
             code.Append("\t\tpublic void SetValueByName(object obj,string pname,object value)\n");
             code.Append("\t\t{\n");
-            code.Append("\t\t\t" + type.FullName + " item = (" + type.FullName + ")obj;\n");
+            code.Append("\t\t\t" + TypeName(type) + " item = (" + TypeName(type) + ")obj;\n");
             code.Append("\t\t\tswitch(pname)\n");
             code.Append("\t\t\t{\n");
 
@@ -123,7 +131,7 @@ namespace ElteFen.Data.Dynamics
                     // The case label refers to the name constant emitted above, so lookup by name
                     // is exact and case-sensitive.
                     code.Append("\t\t\tcase " + prop.Name + "_name:\n");
-                    code.Append("\t\t\t\titem." + prop.Name + "=(" + prop.PropertyType.FullName + ")value;\n");
+                    code.Append("\t\t\t\titem." + prop.Name + "=(" + TypeName(prop.PropertyType) + ")value;\n");
                     code.Append("\t\t\t\tbreak;\n");
                 }
             code.Append("\t\t\t}\n");
@@ -133,7 +141,7 @@ namespace ElteFen.Data.Dynamics
 
             code.Append("\t\tpublic object GetValueByName(object obj,string pname)\n");
             code.Append("\t\t{\n");
-            code.Append("\t\t\t" + type.FullName + " item = (" + type.FullName + ")obj;\n");
+            code.Append("\t\t\t" + TypeName(type) + " item = (" + TypeName(type) + ")obj;\n");
             code.Append("\t\t\tswitch(pname)\n");
             code.Append("\t\t\t{\n");
             foreach (System.Reflection.PropertyInfo prop in type.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
@@ -148,7 +156,7 @@ namespace ElteFen.Data.Dynamics
 
             code.Append("\t\tpublic void SetObjectProperties(object entity,System.Data.IDataReader reader)\n");
             code.Append("\t\t{\n");
-            code.Append("\t\t\t" + type.FullName + " item = (" + type.FullName + ")entity;\n");
+            code.Append("\t\t\t" + TypeName(type) + " item = (" + TypeName(type) + ")entity;\n");
             // One assignment per column, reading by ordinal; the ColumnIndex values must match the
             // reader's column order.
             foreach (ColumnItem ci in columns)
@@ -158,7 +166,7 @@ namespace ElteFen.Data.Dynamics
                 code.Append("\t\t\t\tif( reader[" + ci.ColumnIndex + "] !=DBNull.Value)\n");
                 // The column type must cast directly to the property type; an int column mapped to
                 // a long property throws InvalidCastException.
-                code.Append("\t\t\t\t\titem." + ci.Property.Name + "=(" + ci.Property.PropertyType.FullName + ")reader[" + ci.ColumnIndex + "];\n");
+                code.Append("\t\t\t\t\titem." + ci.Property.Name + "=(" + TypeName(ci.Property.PropertyType) + ")reader[" + ci.ColumnIndex + "];\n");
             }
 
             code.Append("\t\t}\n");

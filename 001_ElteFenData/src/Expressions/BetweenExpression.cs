@@ -42,14 +42,16 @@ namespace ElteFen.Data.Expressions
 			pname = GetParamterName();
 			sb.Append(driver.FormatNameForParameter(pname));
 			_Params.Add(new FieldValue(pname,(((object[])Value)[1])));
-			// Child expressions are appended right after the range inside the same brackets, with
-			// no joining word in between.
-			sb.Append(" " + GetSubString(driver));
+			// Child expressions are joined to the range with And inside the same brackets.
+			string sub = GetSubString(driver);
+			sb.Append(sub != "" ? " And " + sub : " ");
 			sb.Append(")");
 			return sb.ToString();
 		}
 		public override FieldCollection  GetDataParams(IDriver driver)
 		{
+			FieldCollection subparams = GetSubParams(driver);
+			if (subparams != null) foreach (FieldValue p in subparams) _Params.Add(p);
 			return _Params;
 		}
 	}

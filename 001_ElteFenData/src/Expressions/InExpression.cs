@@ -29,8 +29,9 @@ namespace ElteFen.Data.Expressions
 		}
 		public override string GetFilter(IDriver driver)
 		{
-			// Value must be an IList; an empty list yields "in ()", which SQL rejects.
+			// Value must be an IList; an empty list matches no row, or every row with not in.
 			IList list = (IList)Value;
+			if (list.Count == 0) return IsNotIn ? " 1=1 " : " 1=0 ";
 			StringBuilder sb = new StringBuilder();
 			sb.Append(Name);
 			if (IsNotIn)

@@ -44,9 +44,9 @@ namespace ElteFen.Data.Expressions
 		}
 		public static TableField DATEDIFF(TableField oper,string datepart,System.DateTime enddate)
 		{
-			// The end date becomes literal text formatted with the current culture rather than a
-			// parameter, so the SQL depends on the server's date parsing.
-			string name = string.Format("DATEDIFF ({0},{1},{2} )",datepart,oper.Name,enddate.ToString());
+			// The end date becomes a quoted ISO 8601 literal, which the server reads the same in
+			// any culture.
+			string name = string.Format("DATEDIFF ({0},{1},'{2}' )",datepart,oper.Name,enddate.ToString("yyyy-MM-ddTHH:mm:ss.fff",System.Globalization.CultureInfo.InvariantCulture));
 			return new TableField(name,oper);
 		}
 		public static TableField DATENAME(string datepart,TableField oper)
