@@ -11,7 +11,7 @@ namespace ElteFen.Data
 	public class DataSession:MarshalByRefObject,IDataSession
 	{
 		#region 成员变量
-		private IDriver mDriverType;
+		private IDriver mDriver;
 		private string mConnectionString;
 		private IDbConnection mConnection;
 		private IDbTransaction mTransaction;
@@ -27,8 +27,8 @@ namespace ElteFen.Data
 
 		public IDriver Driver
 		{
-			get{return mDriverType;}
-			set{mDriverType=value;}
+			get{return mDriver;}
+			set{mDriver=value;}
 		}
 
 		public string ConnectionString
@@ -80,10 +80,10 @@ namespace ElteFen.Data
 		public DataSet ExecuteDataSet(IDbCommand cmd)
 		{
 			SetCommandState(cmd);
-			IDbDataAdapter adapeter=Driver.DataAdapter;
-			adapeter.SelectCommand=cmd;
+			IDbDataAdapter adapter=Driver.DataAdapter;
+			adapter.SelectCommand=cmd;
 			DataSet ds=new DataSet();
-			adapeter.Fill(ds);
+			adapter.Fill(ds);
 			return ds;
 		}
 

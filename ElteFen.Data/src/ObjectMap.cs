@@ -236,7 +236,7 @@ namespace ElteFen.Data {
             if (DynamicObject == null)
                 return _GetObjRef(reader);
             else
-                return _GetDynaimc(reader);
+                return _GetDynamic(reader);
         }
         /// <summary>
         /// 通过反射机制，绑定Load返回的对象
@@ -259,7 +259,7 @@ namespace ElteFen.Data {
 
             return instance;
         }
-        private object _GetDynaimc(IDataReader reader){
+        private object _GetDynamic(IDataReader reader){
             object instance = DynamicObject.CreateInstance();
             DynamicObject.SetObjectProperties(instance, reader);
             return instance;

@@ -3,17 +3,17 @@ using System.Data;
 
 namespace ElteFen.Data {
     public partial class OracleDriver : IDriver{
-        private Type _ConnectioType = null;
+        private Type _ConnectionType = null;
         private Type _DataAdapterType = null;
         private Type _CommandType = null;
-        private Type _DataParameter = null;
+        private Type _DataParameterType = null;
         
         public OracleDriver() {
              // Oracle client types are resolved by their full assembly names at run time; if the
              // assembly cannot be found, Type.GetType returns null and creating an instance fails
              // later.
-             _DataParameter = Type.GetType("System.Data.OracleClient.OracleParameter, System.Data.OracleClient, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
-             _ConnectioType = Type.GetType("System.Data.OracleClient.OracleConnection, System.Data.OracleClient, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
+             _DataParameterType = Type.GetType("System.Data.OracleClient.OracleParameter, System.Data.OracleClient, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
+             _ConnectionType = Type.GetType("System.Data.OracleClient.OracleConnection, System.Data.OracleClient, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
              _CommandType = Type.GetType("System.Data.OracleClient.OracleCommand, System.Data.OracleClient, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
              _DataAdapterType = Type.GetType("System.Data.OracleClient.OracleDataAdapter, System.Data.OracleClient, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b77a5c561934e089");
         }	
@@ -22,7 +22,7 @@ namespace ElteFen.Data {
 
         public IDbConnection Connection {
             get {
-                return   (IDbConnection)Activator.CreateInstance(_ConnectioType);
+                return   (IDbConnection)Activator.CreateInstance(_ConnectionType);
 
             }
         }
@@ -41,7 +41,7 @@ namespace ElteFen.Data {
         }
 
         public IDataParameter GetParameter() {
-            return (IDataParameter)Activator.CreateInstance(_DataParameter);
+            return (IDataParameter)Activator.CreateInstance(_DataParameterType);
         }
 
         IDataParameter IDriver.GetParameter(string name, object value) {

@@ -4,7 +4,7 @@ namespace ElteFen.Data
 {
     public class OrderBy
     {
-        private System.Collections.ArrayList _Group = new System.Collections.ArrayList();
+        private System.Collections.ArrayList _Order = new System.Collections.ArrayList();
 
         public OrderBy()
         {
@@ -17,8 +17,8 @@ namespace ElteFen.Data
         public void ASC(params string[] fields)
         {
             foreach (string i in fields)
-                if (_Group.Count == 0) _Group.Add(i + " ASC");
-                else _Group.Add("," + i + " ASC");
+                if (_Order.Count == 0) _Order.Add(i + " ASC");
+                else _Order.Add("," + i + " ASC");
         }
 
         /// <summary>
@@ -28,19 +28,19 @@ namespace ElteFen.Data
         public void DESC(params string[] fields)
         {
             foreach (string i in fields)
-                if (_Group.Count == 0) _Group.Add(i + " DESC");
-                else _Group.Add("," + i + " DESC");
+                if (_Order.Count == 0) _Order.Add(i + " DESC");
+                else _Order.Add("," + i + " DESC");
         }
 
         public override string ToString()
         {
             // With no fields the clause is empty, so it can be appended unconditionally.
-            if (_Group.Count == 0) return "";
+            if (_Order.Count == 0) return "";
 
             StringBuilder s = new StringBuilder();
             s.Append(" Order By ");
 
-            foreach (string i in _Group)
+            foreach (string i in _Order)
             {
                 s.Append(i);
             }

@@ -10,22 +10,22 @@ namespace ElteFen.Data {
         public override void Load(IDataSession session,IList entitys, IExpression exp) {
             object key;
             Property selfproperty = null;
-            ObjectMap selfisetype=null;
+            ObjectMap selfmap=null;
             // An empty list issues no query and leaves every entity untouched.
             if (entitys.Count > 0) {
                 // The map is taken from the first entity's type, so every entity in the list must
                 // share that mapped type.
-                selfisetype = session.Container[entitys[0].GetType()];
-                selfproperty = selfisetype[SelfField];	
+                selfmap = session.Container[entitys[0].GetType()];
+                selfproperty = selfmap[SelfField];	
                 // The filter limits parents to those whose PalField value appears in SelfField of
                 // this entity's table, then adds the caller's expression.
-                InTableFieldExpression re = new InTableFieldExpression(PalField, selfisetype.TableName, SelfField);
+                InTableFieldExpression re = new InTableFieldExpression(PalField, selfmap.TableName, SelfField);
                 re.Add(exp);
                 // ListMap returns parents keyed by PalField, so a lookup by the entity's SelfField
                 // value finds its parent.
                 IDictionary dic = session.ListMap(PalType, re , session.Container[PalType][PalField] );
                 foreach (object entity in entitys) {
-                    key = selfisetype.GetValue(entity, selfproperty);
+                    key = selfmap.GetValue(entity, selfproperty);
                     // An entity with no key or no matching parent gets null, because a Hashtable
                     // indexer returns null for a missing key.
                     RelationProperty.SetValue(entity,key == null ? null : dic[key] , null);
@@ -53,13 +53,13 @@ namespace ElteFen.Data {
             EntityItems palentitys;
             object key;
             Property selfproperty = null;
-            ObjectMap selfisetype = null;
+            ObjectMap selfmap = null;
             if (entitys.Count > 0) {
                 // All entities must share the first entity's mapped type.
-                selfisetype = session.Container[entitys[0].GetType()];
-                selfproperty = selfisetype[SelfField];
+                selfmap = session.Container[entitys[0].GetType()];
+                selfproperty = selfmap[SelfField];
                 foreach (object entity in entitys) {
-                    key = selfisetype.GetValue(entity, selfproperty);
+                    key = selfmap.GetValue(entity, selfproperty);
                     palentitys = new EntityItems();
                     palentitys.Container = session.Container;
                     palentitys.Map = (ObjectMap)session.Container.Mappings[PalType];

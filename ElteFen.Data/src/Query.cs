@@ -184,10 +184,10 @@ namespace ElteFen.Data {
                 }
             }
             if (relations != null && relations.Count > 0) {
-                foreach (IRelation adaper in relations) {
+                foreach (IRelation adapter in relations) {
                     // Relations load after the reader is disposed and are given the query's own
                     // filter, so they are restricted to the same rows.
-                    adaper.Load(Session, list, Expreesion);
+                    adapter.Load(Session, list, Expreesion);
                 }
             }
             return list;
