@@ -1,5 +1,4 @@
 using System.Data;
-using ElteFen.Data;
 
 namespace ElteFen.Data
 {

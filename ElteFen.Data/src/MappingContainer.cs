@@ -52,9 +52,7 @@ namespace ElteFen.Data {
         /// </summary>
         /// <param name="assemblyName">程序集</param>
         public void AddAssembly(string assemblyName) {
-            Assembly a = null;
-            a = Assembly.Load(assemblyName);
-            AddAssembly(a);
+            AddAssembly(Assembly.Load(assemblyName));
         }
 
         /// <summary>

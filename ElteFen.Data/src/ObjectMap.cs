@@ -172,7 +172,7 @@ namespace ElteFen.Data {
                 string[] enters = reader.GetAttribute("name").Split(',');
                 Assembly a = Assembly.Load(enters[1].Trim());
                 mObjectType = a.GetType(enters[0].Trim());
-                mTableName = (string)reader.GetAttribute("table");
+                mTableName = reader.GetAttribute("table");
             }
             catch (Exception e) {
                 throw new MappingError(102, e);

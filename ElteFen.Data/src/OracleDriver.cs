@@ -2,7 +2,7 @@ using System;
 using System.Data;
 
 namespace ElteFen.Data {
-    public partial class OracleDriver : IDriver{
+    public class OracleDriver : IDriver{
         private Type _ConnectionType = null;
         private Type _DataAdapterType = null;
         private Type _CommandType = null;
@@ -35,8 +35,7 @@ namespace ElteFen.Data {
 
         public IDbCommand Command {
             get {
-                IDbCommand cmd = (IDbCommand)System.Activator.CreateInstance(_CommandType);
-                return cmd ;
+                return (IDbCommand)System.Activator.CreateInstance(_CommandType);
             }
         }
 

@@ -62,9 +62,7 @@ namespace ElteFen.Data.Expressions
 
             // Parameters are gathered only after GetFilter has run, because the children add them
             // while producing the filter text.
-            FieldCollection subparams = GetSubParams(driver);
-
-            return subparams;
+            return GetSubParams(driver);
         }
 		/// <summary>
 		/// 添加子的多个表达式。
