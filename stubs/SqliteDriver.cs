@@ -1,4 +1,4 @@
-// Stand-in for SQL Server: no SQL Server runs here, so this IDriver serves the database jobs from a
+// Stand-in for SQL Server: no SQL Server runs here, so this IDriver serves the sessions from a
 // SQLite file through Mono.Data.Sqlite. Parameter names carry the "@" prefix, as SqlDriver's do.
 using System.Data;
 using Mono.Data.Sqlite;

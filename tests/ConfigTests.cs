@@ -16,7 +16,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J2_SectionHandlerReadsEveryElement()
+        public void SectionHandlerReadsEveryElement()
         {
             DataConfig c = Create(@"<dataconfig><DriverType value='ElteFen.Data.OledbAccess,ElteFen.Data'/>
                 <connectionstring value='cs'/>

@@ -7,7 +7,7 @@ namespace ElteFen.Tests
     public class DriverTests
     {
         [Fact]
-        public void J14_SqlDriverPrefixesParameterNames()
+        public void SqlDriverPrefixesParameterNames()
         {
             IDriver d = new SqlDriver();
             Assert.IsType<System.Data.SqlClient.SqlConnection>(d.Connection);

@@ -8,7 +8,7 @@ namespace ElteFen.Tests
     public class ExampleTests
     {
         [Fact]
-        public void J16_ExampleRunsOnANewDatabase()
+        public void ExampleRunsOnANewDatabase()
         {
             // The example's own build, beside this one: example/bin/<configuration>/net48.
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory.Replace(Path.Combine("tests", "bin"), Path.Combine("example", "bin")), "Example.exe");

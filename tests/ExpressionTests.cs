@@ -32,7 +32,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J11_FilterExpressionsGiveSqlAndNumberedParameters()
+        public void FilterExpressionsGiveSqlAndNumberedParameters()
         {
             Check(Exps.Eq("Name", "Ann"), "Name = @param1", "Ann");
             Check(Exps.Eq("Name", "Ann") & (Exps.Rt("Age", 3) | Exps.LeEq("Age", 1)),
@@ -118,7 +118,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J12_FieldTextIsBuiltFromTableFields()
+        public void FieldTextIsBuiltFromTableFields()
         {
             TableField price = new TableField("Price"), qty = new TableField("Qty");
             Assert.Equal("((Price * Qty)-(Price/Qty))", ((price * qty) - (price / qty)).Name);
@@ -149,7 +149,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J13_GroupByAndOrderByClauses()
+        public void GroupByAndOrderByClauses()
         {
             GroupBy g = new GroupBy();
             Assert.Equal("", g.ToString());

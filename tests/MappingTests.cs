@@ -24,7 +24,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J1_MappingsLoadFromFilesAndStreams()
+        public void MappingsLoadFromFilesAndStreams()
         {
             MappingContainer c = new MappingContainer();
             c.AddXmlFiles(OutputFile("Person.orm.xml"));

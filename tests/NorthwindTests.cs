@@ -28,7 +28,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J15_EveryNorthwindClassIsMappedAndSavesAndListsBack()
+        public void EveryNorthwindClassIsMappedAndSavesAndListsBack()
         {
             Assert.Equal(14, container.Mappings.Count);
             foreach (ObjectMap map in container.Mappings.Values)

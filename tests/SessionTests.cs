@@ -74,7 +74,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J3_SessionRunsRawCommands()
+        public void SessionRunsRawCommands()
         {
             session.ExcuteCmds(Cmd("insert into Person(Name,Age) values('Ann',30)"), Cmd("insert into Person(Name,Age) values('Bob',40)"));
             Assert.Equal(1, session.ExecuteNonQuery(Cmd("update Person set Age=31 where Name='Ann'")));
@@ -112,7 +112,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J4_SaveFetchesTheKeyBeforeOrAfterTheInsert()
+        public void SaveFetchesTheKeyBeforeOrAfterTheInsert()
         {
             Person ann = new Person { Name = "Ann" }, bob = new Person { Name = "Bob" };
             session.Save(ann);
@@ -126,7 +126,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J5_LoadUpdateAndDeleteByKey()
+        public void LoadUpdateAndDeleteByKey()
         {
             Person ann = new Person { Name = "Ann", Age = 30 };
             session.Save(ann);
@@ -161,7 +161,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J6_ListByExpressionOrSqlText()
+        public void ListByExpressionOrSqlText()
         {
             People();
             Assert.Equal(new[] { "Bob", "Cid" }, Names(session.List(typeof(Person), new TableField("Age") > 35)));
@@ -215,7 +215,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J7_ParentAndChildRelationsLoad()
+        public void ParentAndChildRelationsLoad()
         {
             Pets();
             session.Save(new Pet { Name = "Kit" });
@@ -244,7 +244,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J8_QueryBuilderSelectsGroupsAndOrders()
+        public void QueryBuilderSelectsGroupsAndOrders()
         {
             People();
             session.Save(new Person { Name = "Dan", Age = 40 });
@@ -278,7 +278,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J9_BulkInsertUpdateAndDelete()
+        public void BulkInsertUpdateAndDelete()
         {
             TableField name = new TableField("Name"), age = new TableField("Age");
             IInsert ins = session.CreateInsert(new Table("Person"));
@@ -310,7 +310,7 @@ namespace ElteFen.Tests
         }
 
         [Fact]
-        public void J10_ObjectMapCommandsRunOnASession()
+        public void ObjectMapCommandsRunOnASession()
         {
             ObjectMap map = Map(typeof(Pet));
             IDriver d = session.Driver;
