@@ -60,6 +60,7 @@ namespace ElteFen.Data.Dynamics
         static string CreateClassCode(Type type, ColumnCollection columns)
         {
             System.Text.StringBuilder code = new System.Text.StringBuilder();
+            string typeName = TypeName(type);
             code.Append("namespace " + type.Namespace + "_temp\n");
             code.Append("{\n");
             code.Append("\tpublic class " + type.Name + "_temp:ElteFen.Data.Dynamics.IDynamicEntity\n");
@@ -68,7 +69,7 @@ namespace ElteFen.Data.Dynamics
             code.Append("\t\t{\n");
             // Requires the entity type to have a public parameterless constructor, or the
             // generated code does not compile.
-            code.Append("\t\t\treturn new " + TypeName(type) + "();\n");
+            code.Append("\t\t\treturn new " + typeName + "();\n");
             code.Append("\t\t}\n");
             //生产属性定义
             foreach (System.Reflection.PropertyInfo prop in type.GetProperties())
@@ -83,7 +84,7 @@ namespace ElteFen.Data.Dynamics
             //生产属性访问器
             code.Append("\t\tpublic void SetValue(object obj,System.Reflection.PropertyInfo property,object value)\n");
             code.Append("\t\t{\n");
-            code.Append("\t\t\t" + TypeName(type) + " item = (" + TypeName(type) + ")obj;\n");
+            code.Append("\t\t\t" + typeName + " item = (" + typeName + ")obj;\n");
             // The switch runs on a hash code, so two properties with equal hash codes would
             // produce duplicate case labels and fail compilation.
             code.Append("\t\t\tswitch(property.GetHashCode())\n");
@@ -102,7 +103,7 @@ namespace ElteFen.Data.Dynamics
             code.Append("\t\t}\n");
             code.Append("\t\tpublic object GetValue(object obj,System.Reflection.PropertyInfo property)\n");
             code.Append("\t\t{\n");
-            code.Append("\t\t\t" + TypeName(type) + " item = (" + TypeName(type) + ")obj;\n");
+            code.Append("\t\t\t" + typeName + " item = (" + typeName + ")obj;\n");
             code.Append("\t\t\tswitch(property.GetHashCode())\n");
             code.Append("\t\t\t{\n");
             foreach (System.Reflection.PropertyInfo prop in type.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
@@ -121,7 +122,7 @@ namespace ElteFen.Data.Dynamics
 
             code.Append("\t\tpublic void SetValueByName(object obj,string pname,object value)\n");
             code.Append("\t\t{\n");
-            code.Append("\t\t\t" + TypeName(type) + " item = (" + TypeName(type) + ")obj;\n");
+            code.Append("\t\t\t" + typeName + " item = (" + typeName + ")obj;\n");
             code.Append("\t\t\tswitch(pname)\n");
             code.Append("\t\t\t{\n");
 
@@ -141,7 +142,7 @@ namespace ElteFen.Data.Dynamics
 
             code.Append("\t\tpublic object GetValueByName(object obj,string pname)\n");
             code.Append("\t\t{\n");
-            code.Append("\t\t\t" + TypeName(type) + " item = (" + TypeName(type) + ")obj;\n");
+            code.Append("\t\t\t" + typeName + " item = (" + typeName + ")obj;\n");
             code.Append("\t\t\tswitch(pname)\n");
             code.Append("\t\t\t{\n");
             foreach (System.Reflection.PropertyInfo prop in type.GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
@@ -156,7 +157,7 @@ namespace ElteFen.Data.Dynamics
 
             code.Append("\t\tpublic void SetObjectProperties(object entity,System.Data.IDataReader reader)\n");
             code.Append("\t\t{\n");
-            code.Append("\t\t\t" + TypeName(type) + " item = (" + TypeName(type) + ")entity;\n");
+            code.Append("\t\t\t" + typeName + " item = (" + typeName + ")entity;\n");
             // One assignment per column, reading by ordinal; the ColumnIndex values must match the
             // reader's column order.
             foreach (ColumnItem ci in columns)
